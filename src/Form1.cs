@@ -8,7 +8,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Emgu.CV;
-using Emgu.CV.Structure;
 using Renci.SshNet;
 using Renci.SshNet.Sftp;
 
@@ -65,10 +64,10 @@ namespace FrameExtracter
         private void Form1_Load(object sender, EventArgs e)
         {
             //Pak het pad met user key om opslag te creeren
-            CopyPath = Application.LocalUserAppDataPath + "\\" + "VideoCopy";
+            CopyPath = Application.LocalUserAppDataPath + "/" + "VideoCopy";
             // Start frames are saved here as name.jpg and end frames as name2.jpg, outside
             // CopyPath, so they are never part of the upload listing.
-            DataPath = Application.LocalUserAppDataPath + "\\";
+            DataPath = Application.LocalUserAppDataPath + "/";
 
             //Als de folder niet bestaat. Maak hem aan.
             if (!System.IO.Directory.Exists(CopyPath))
@@ -166,6 +165,7 @@ namespace FrameExtracter
                 // The end preview is null when no end frame was taken, so Dispose throws and the
                 // catch swallows it.
                 pbPreview2.Image.Dispose();
+                pbPreview2.Image = null;
             }
             catch
             {
@@ -174,6 +174,7 @@ namespace FrameExtracter
 
             //Ruim de preview op
             pbPreview.Image.Dispose();
+            pbPreview.Image = null;
 
 
             //Haal volgende video uit lijst op.
@@ -212,7 +213,7 @@ namespace FrameExtracter
             //Combineer nu de twee frames
             System.Drawing.Image finalImage = MergeTwoImages(src, src2);
             //Sla gecombineerde frames op met de naam van de video + extra string om te onderscheiden bij de upload
-            finalImage.Save(this.CopyPath + @"\" + VideoNaam.Replace(".mp4", "") + "FullSize" + ".jpg");
+            finalImage.Save(this.CopyPath + "/" + VideoNaam.Replace(".mp4", "") + "FullSize" + ".jpg");
 
             //Ruim alles op
             src.Dispose();
@@ -246,7 +247,7 @@ namespace FrameExtracter
             btUpload.Text = "Laden...";
 
             //Maak verbinding met Backend
-            var sftpClient = new SftpClient("203.0.113.10", 22, "root", "SFTP_PASSWORD_PLACEHOLDER");
+            var sftpClient = new SftpClient(Properties.Settings.Default.SftpHost, Properties.Settings.Default.SftpPort, Properties.Settings.Default.SftpUser, Properties.Settings.Default.SftpPassword);
             sftpClient.Connect();
 
             var dir = new DirectoryInfo(CopyPath);
@@ -408,12 +409,11 @@ namespace FrameExtracter
             using (Graphics graphics = Graphics.FromImage(outputImage))
             {
                 graphics.DrawImage(firstImage, new Rectangle(new Point(), firstImage.Size), new Rectangle(new Point(), firstImage.Size), GraphicsUnit.Pixel);
-                // Each image keeps its own size, and the second starts one pixel right of the
-                // first. With two 1280x720 frames the output is 2560x720, column 1280 is left
-                // unpainted, and the last column of the second frame falls outside. Rotating one
-                // frame by 90 degrees swaps its sides, so a taller second frame is cut at the
-                // first frame's height.
-                graphics.DrawImage(secondImage, new Rectangle(new Point(firstImage.Width + 1, 0), secondImage.Size), new Rectangle(new Point(), secondImage.Size), GraphicsUnit.Pixel);
+                // Each image keeps its own size, and the second starts right where the first
+                // ends. With two 1280x720 frames the output is 2560x720. Rotating one frame by
+                // 90 degrees swaps its sides, so a taller second frame is cut at the first
+                // frame's height.
+                graphics.DrawImage(secondImage, new Rectangle(new Point(firstImage.Width, 0), secondImage.Size), new Rectangle(new Point(), secondImage.Size), GraphicsUnit.Pixel);
             }
 
             return outputImage;
@@ -494,7 +494,7 @@ namespace FrameExtracter
             //Pak de oefening namen
             List<String> OefeningenPaths = new List<string>();
 
-            var client = new SftpClient("203.0.113.10", 22, "root", "SFTP_PASSWORD_PLACEHOLDER");
+            var client = new SftpClient(Properties.Settings.Default.SftpHost, Properties.Settings.Default.SftpPort, Properties.Settings.Default.SftpUser, Properties.Settings.Default.SftpPassword);
             client.Connect();
 
             //Pak de bestanden uit de Backend van de server op
@@ -502,13 +502,13 @@ namespace FrameExtracter
             List<SftpFile> Bestanden = files.ToList();
 
             //Haal op basis van elke video. Op .mp4 identification
-            for (int i = 0; i < Bestanden.Count - 1; i++)
+            for (int i = 0; i < Bestanden.Count; i++)
             {
                 //Aantal bestanden met een andere naam
                 int verschillend = 1;
 
                 //Haal op basis van jpg identification
-                for (int j = 0; j < Bestanden.Count - 1; j++)
+                for (int j = 0; j < Bestanden.Count; j++)
                 {
                     //Is niet je zelf
                     if (i != j)
@@ -534,7 +534,7 @@ namespace FrameExtracter
                         }
 
                         //Als het bestand niet word gevonden (Na alle checks)
-                        if (verschillend == Bestanden.Count - 1)
+                        if (verschillend == Bestanden.Count)
                         {
                             //Als het object een mp4 is. verwijdert loop obv jpg.
                             if (Bestanden[i].Name.Contains(".mp4") == true)
@@ -549,7 +549,7 @@ namespace FrameExtracter
             }
 
             //Haal alle files in de map uit backend en sla ze op in de showcase.
-            for (int j = 0; j < OefeningenPaths.Count - 1; j++)
+            for (int j = 0; j < OefeningenPaths.Count; j++)
             {
                 //Als het bestand niet bestaat (basis bepaald op mp4 boolean)
                 if (System.IO.File.Exists(CopyPath  + "/" + OefeningenPaths[j] + ".mp4") == false)
