@@ -52,14 +52,13 @@ namespace Emgu.CV
         /// <summary>Decodes the frame at the current position into the Mat and moves one frame on.</summary>
         public bool Read(Mat mat)
         {
-            var frame = new MemoryStream();
-            Run("ffmpeg", "-v error -i", "-an -vf trim=start_frame=" + position + " -frames:v 1 -f image2pipe -c:v bmp -").CopyTo(frame);
+            MemoryStream frame = Run("ffmpeg", "-nostdin -v error -i", "-an -vf trim=start_frame=" + position + " -frames:v 1 -f image2pipe -c:v bmp -");
             position++;
             mat.Bitmap = frame.Length == 0 ? null : new Bitmap(frame);
             return mat.Bitmap != null;
         }
 
-        Stream Run(string program, string options, string outputOptions = "")
+        MemoryStream Run(string program, string options, string outputOptions = "")
         {
             var start = new ProcessStartInfo(program, options + " \"" + fileName + "\" " + outputOptions)
             {
