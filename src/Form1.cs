@@ -173,7 +173,7 @@ namespace FrameExtracter
             }
 
             //Ruim de preview op
-            pbPreview.Image.Dispose();
+            pbPreview.Image?.Dispose();
             pbPreview.Image = null;
 
 
@@ -220,6 +220,7 @@ namespace FrameExtracter
             // src and src2 are the images passed in, so this releases the locks Image.FromFile
             // took on both frame files.
             src2.Dispose();
+            finalImage.Dispose();
             target.Dispose();
             target2.Dispose();
         }
@@ -282,8 +283,8 @@ namespace FrameExtracter
                     while (res > 750)
                     {
                         //Maak foto maat steeds kleiner
-                        res /= splitamount;
                         splitamount++;
+                        res = h / splitamount;
                     }
 
                     //Onderbrengen in de resize functie. Geef de nieuwe maat door.
@@ -295,6 +296,8 @@ namespace FrameExtracter
             }
 
             //	//Upload foto's
+            // The open capture keeps its video in use, so it is released before the videos are deleted.
+            capture?.Dispose();
             //	//Haal de foto's op uit de map
                 Images = dir.GetFiles("*.jpg");
                 foreach (FileInfo image in Images)
@@ -334,6 +337,7 @@ namespace FrameExtracter
                     }
                 }
 
+                sftpClient.Dispose();
                 // The application closes once the upload loop ends.
                 Application.Exit();
             }
@@ -582,6 +586,7 @@ namespace FrameExtracter
                 btFinale.Text = j + "/" + OefeningenPaths.Count;
 
             }
+            client.Dispose();
 
             btFinale.Text = "Volgende oefening";
 
@@ -590,9 +595,12 @@ namespace FrameExtracter
             FileInfo[] Videos = dir.GetFiles("*.mp4");
             foreach (FileInfo video in Videos)
             {
-                // Every local .mp4 is taken, including ones left from earlier runs, not only the
-                // ones just downloaded.
-                PathList.Add(video.FullName);
+                // Every local .mp4 is taken once, including ones left from earlier runs, not only
+                // the ones just downloaded.
+                if (!PathList.Contains(video.FullName))
+                {
+                    PathList.Add(video.FullName);
+                }
             }
 
             //Haal volgende video op.
@@ -614,6 +622,7 @@ namespace FrameExtracter
             else
             {
                 //Stop eerste video in capture
+                capture?.Dispose();
                 capture = new VideoCapture(PathList[GenIndex]);
                 //Pak naam uit string
                 VideoNaam = Path.GetFileName(PathList[GenIndex]);
@@ -656,7 +665,7 @@ namespace FrameExtracter
 
                 // Each click reloads the saved frame and turns it another 90 degrees, so four
                 // clicks bring back the original orientation.
-                pbPreview.Image = System.Drawing.Image.FromFile(DataPath + lbNaam.Text.ToString() + ".jpg");
+                pbPreview.Image = System.Drawing.Image.FromStream(new MemoryStream(System.IO.File.ReadAllBytes(DataPath + lbNaam.Text.ToString() + ".jpg")));
                 pbPreview.Image.RotateFlip(RotateFlipType.Rotate90FlipNone);
                 pbPreview.Image.Save(DataPath + lbNaam.Text.ToString() + ".jpg");
 
@@ -684,7 +693,7 @@ namespace FrameExtracter
                 pbPreview2.Image.Dispose();
 
 
-                pbPreview2.Image = System.Drawing.Image.FromFile(DataPath + lbNaam.Text.ToString() + "2" + ".jpg");
+                pbPreview2.Image = System.Drawing.Image.FromStream(new MemoryStream(System.IO.File.ReadAllBytes(DataPath + lbNaam.Text.ToString() + "2" + ".jpg")));
                 pbPreview2.Image.RotateFlip(RotateFlipType.Rotate90FlipNone);
 
                 //Sla de gedraaide foto op

@@ -24,7 +24,7 @@ namespace Emgu.CV
     }
 
     /// <summary>Reads the frames of a video file one by one, from a frame that can be set.</summary>
-    public class VideoCapture
+    public class VideoCapture : System.IDisposable
     {
         readonly string fileName;
         int position;
@@ -56,6 +56,11 @@ namespace Emgu.CV
             position++;
             mat.Bitmap = frame.Length == 0 ? null : new Bitmap(frame);
             return mat.Bitmap != null;
+        }
+
+        /// <summary>Nothing stays open between reads: each read runs ffmpeg on the file anew.</summary>
+        public void Dispose()
+        {
         }
 
         MemoryStream Run(string program, string options, string outputOptions = "")

@@ -214,6 +214,8 @@ namespace FrameExtracter.Tests
             // "Geen eindstand bepaald", then, after the last video, "Video's versturen?".
             CollectionAssert.AreEqual(new[] { "", "Let op" }, Answer(DialogResult.No, () => Click("btFinale")));
             Assert.False(File.Exists(Copy + second + "FullSize.jpg"));
+            // After No the button works again, with both previews emptied.
+            CollectionAssert.AreEqual(new[] { "", "Let op" }, Answer(DialogResult.No, () => Click("btFinale")));
         }
 
         [Test]
@@ -245,7 +247,7 @@ namespace FrameExtracter.Tests
 
             Answer(DialogResult.Yes, () => Click("btUpload"));
             Assert.AreEqual(new Size(640, 240), SizeOf(Server + first + ".jpg"));
-            Assert.AreEqual(new Size(1600 / 3, 800 / 3), SizeOf(Server + "tall.jpg"));
+            Assert.AreEqual(new Size(1600 / 2, 800 / 2), SizeOf(Server + "tall.jpg"));
             Assert.IsEmpty(Directory.GetFiles(Copy, "*.jpg"));
             Assert.False(File.Exists(Copy + first + ".mp4"));
             Assert.That(form.IsDisposed);
