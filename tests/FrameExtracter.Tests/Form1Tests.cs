@@ -12,7 +12,7 @@ using NUnit.Framework;
 namespace FrameExtracter.Tests
 {
     /// <summary>
-    /// The jobs of the program through Form1, against stubs/sftp-server, which lays the gym's folder
+    /// What the program does, through Form1, against stubs/sftp-server, which lays the gym's folder
     /// anew before each test: squat.mp4 and lunge.mp4 without a preview, plank.mp4 with plank.jpg.
     /// </summary>
     public class Form1Tests
@@ -122,7 +122,7 @@ namespace FrameExtracter.Tests
         }
 
         [Test]
-        public void Job1_LoginIsAskedOnceAndSaved()
+        public void LoginIsAskedOnceAndSaved()
         {
             Settings["Sportschool"] = "";
             Settings.Save();
@@ -137,7 +137,7 @@ namespace FrameExtracter.Tests
         }
 
         [Test]
-        public void Job2_FetchesEachVideoWithoutPreviewAndShowsTheFirst()
+        public void FetchesEachVideoWithoutPreviewAndShowsTheFirst()
         {
             Open();
             CollectionAssert.AreEquivalent(new[] { "lunge.mp4", "squat.mp4" }, Directory.GetFiles(Copy).Select(Path.GetFileName));
@@ -147,7 +147,7 @@ namespace FrameExtracter.Tests
         }
 
         [Test]
-        public void Job3_StartFrameStepsOnFallsBackPastTheEndAndNeedsAPreview()
+        public void StartFrameStepsOnFallsBackPastTheEndAndNeedsAPreview()
         {
             Open();
             File.Delete(Local + Name + ".jpg");
@@ -166,7 +166,7 @@ namespace FrameExtracter.Tests
         }
 
         [Test]
-        public void Job4_EndFrameStartsAfterTheStartFrameAndFallsBackPastTheEnd()
+        public void EndFrameStartsAfterTheStartFrameAndFallsBackPastTheEnd()
         {
             Open();
             Click("btNext");
@@ -181,7 +181,7 @@ namespace FrameExtracter.Tests
         }
 
         [Test]
-        public void Job5_RotateTurnsTheSavedFrameAnotherQuarter()
+        public void RotateTurnsTheSavedFrameAnotherQuarter()
         {
             Open();
             Click("btNext");
@@ -195,7 +195,7 @@ namespace FrameExtracter.Tests
         }
 
         [Test]
-        public void Job6_NextExerciseMergesOnlyWithAnEndFrame()
+        public void NextExerciseMergesOnlyWithAnEndFrame()
         {
             Open();
             string first = Name;
@@ -219,7 +219,7 @@ namespace FrameExtracter.Tests
         }
 
         [Test]
-        public void Job7_SkipLoadsTheNextVideoAndSavesNothing()
+        public void SkipLoadsTheNextVideoAndSavesNothing()
         {
             Open();
             string first = Name;
@@ -230,7 +230,7 @@ namespace FrameExtracter.Tests
         }
 
         [Test]
-        public void Job8_SendShrinksAndUploadsOnlyOnYes()
+        public void SendShrinksAndUploadsOnlyOnYes()
         {
             Open();
             string first = Name;
