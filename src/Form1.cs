@@ -82,7 +82,7 @@ namespace FrameExtracter
         private void btNext_Click(object sender, EventArgs e)
         {
             //Preview is nog leeg
-            if ((pbPreview.Image) == null)
+            if (pbPreview.Image == null)
             {
 
             }
@@ -121,7 +121,7 @@ namespace FrameExtracter
                 //Haal achter benodigde frames in de video
                 teller += Step;
                 //Wat nu missching moet het volgende frame zijn. Standaard 75 verder dan het eerste key frame
-                teller2 = teller + (75);
+                teller2 = teller + 75;
 
 
                 //Als frame bestaat wordt het weggehaald
@@ -432,7 +432,7 @@ namespace FrameExtracter
         private void getSecImage()
         {
             //Preview is nog leeg
-            if ((pbPreview.Image) == null)
+            if (pbPreview.Image == null)
             {
 
             }
@@ -665,9 +665,9 @@ namespace FrameExtracter
 
                 // Each click reloads the saved frame and turns it another 90 degrees, so four
                 // clicks bring back the original orientation.
-                pbPreview.Image = System.Drawing.Image.FromStream(new MemoryStream(System.IO.File.ReadAllBytes(DataPath + lbNaam.Text.ToString() + ".jpg")));
+                pbPreview.Image = System.Drawing.Image.FromStream(new MemoryStream(System.IO.File.ReadAllBytes(DataPath + lbNaam.Text + ".jpg")));
                 pbPreview.Image.RotateFlip(RotateFlipType.Rotate90FlipNone);
-                pbPreview.Image.Save(DataPath + lbNaam.Text.ToString() + ".jpg");
+                pbPreview.Image.Save(DataPath + lbNaam.Text + ".jpg");
 
         
             }
@@ -693,11 +693,11 @@ namespace FrameExtracter
                 pbPreview2.Image.Dispose();
 
 
-                pbPreview2.Image = System.Drawing.Image.FromStream(new MemoryStream(System.IO.File.ReadAllBytes(DataPath + lbNaam.Text.ToString() + "2" + ".jpg")));
+                pbPreview2.Image = System.Drawing.Image.FromStream(new MemoryStream(System.IO.File.ReadAllBytes(DataPath + lbNaam.Text + "2" + ".jpg")));
                 pbPreview2.Image.RotateFlip(RotateFlipType.Rotate90FlipNone);
 
                 //Sla de gedraaide foto op
-                pbPreview2.Image.Save(DataPath + lbNaam.Text.ToString() + "2" + ".jpg");
+                pbPreview2.Image.Save(DataPath + lbNaam.Text + "2" + ".jpg");
 
             }
             catch { 
