@@ -346,25 +346,10 @@ namespace FrameExtracter
         //Foto opslaan in verschillende groottes
         public void ResizeAndSave(string ImagePath, string SavePath, string FileType, int xWidth, int yHeight)
         {
-            //Sla de grootte op
-            var height = yHeight;
-            var width = xWidth;
-
             //haal foto op
             Bitmap b = new Bitmap(ImagePath);
 
-            //Lengte naar width
-            int targetWidth = width;
-            //Lengte naar Height
-            int targetHeight = height;
-
-            //Naar de momentele grootte
-            int targetX = targetWidth;
-            //Naar de momentele grootte
-            int targetY = targetHeight;
-
-
-            Bitmap Mainbmap = new Bitmap(targetX, targetY);
+            Bitmap Mainbmap = new Bitmap(xWidth, yHeight);
 
             //Haal begin foto op
             Graphics g = Graphics.FromImage(Mainbmap);
@@ -375,7 +360,7 @@ namespace FrameExtracter
             //Kopieer de image
             g.DrawImage(b,
                 //Naar grote foto
-                new Rectangle(0, 0, targetX, targetY),
+                new Rectangle(0, 0, xWidth, yHeight),
                 //Naar grootte huidig
                 new Rectangle(0, 0, b.Width, b.Height),
                 //Alles wordt gecopieerd. Hele foto gecopieerd
@@ -502,8 +487,7 @@ namespace FrameExtracter
             client.Connect();
 
             //Pak de bestanden uit de Backend van de server op
-            var files = client.ListDirectory("/var/www/html/" + Properties.Settings.Default.Sportschool, null).ToList();
-            List<SftpFile> Bestanden = files.ToList();
+            List<SftpFile> Bestanden = client.ListDirectory("/var/www/html/" + Properties.Settings.Default.Sportschool, null).ToList();
 
             //Haal op basis van elke video. Op .mp4 identification
             for (int i = 0; i < Bestanden.Count; i++)
