@@ -190,44 +190,20 @@ namespace FrameExtracter
         //Combineer de twee stand fotos naar een foto met beide standen. Haal elke foto door een bitmap object heen.
         public void CaptureSecImage(System.Drawing.Image firstImage, System.Drawing.Image secondImage)
         {
-            double HoogteFrames = capture.GetCaptureProperty(Emgu.CV.CvEnum.CapProp.FrameHeight);
-            double BreedteFrames = capture.GetCaptureProperty(Emgu.CV.CvEnum.CapProp.FrameWidth);
-
-            int hoochtetest = (int)HoogteFrames;
-            int breedtetest = (int)BreedteFrames;
-
-            // The cast only drops a fraction below 1, so half of it floors to 0. The crop
-            // rectangle therefore always starts at 0,0 with the full frame size; for example,
-            // 1920.0 gives width 1920 and offset 0.
-            int widthcap = (int)Math.Floor((BreedteFrames - (breedtetest)) / 2);
-            int hightcap = (int)Math.Floor((HoogteFrames - (hoochtetest)) / 2);
-
-            Rectangle cropRect = new Rectangle(widthcap, hightcap, breedtetest , hoochtetest);
-
-            Bitmap src = (Bitmap)firstImage;
-            Bitmap src2 = (Bitmap)secondImage;
-
-            Bitmap target = new Bitmap(cropRect.Width, cropRect.Height);
-            Bitmap target2 = new Bitmap(cropRect.Width, cropRect.Height);
-
             //Combineer nu de twee frames
-            System.Drawing.Image finalImage = MergeTwoImages(src, src2);
+            System.Drawing.Image finalImage = MergeTwoImages(firstImage, secondImage);
             //Sla gecombineerde frames op met de naam van de video + extra string om te onderscheiden bij de upload
             finalImage.Save(this.CopyPath + "/" + VideoNaam.Replace(".mp4", "") + "FullSize" + ".jpg");
 
             //Ruim alles op
-            src.Dispose();
-            // src and src2 are the images passed in, so this releases the locks Image.FromFile
-            // took on both frame files.
-            src2.Dispose();
+            // This releases the locks Image.FromFile took on both frame files.
+            firstImage.Dispose();
+            secondImage.Dispose();
             finalImage.Dispose();
-            target.Dispose();
-            target2.Dispose();
         }
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            BackgroundWorker worker = sender as BackgroundWorker;
         }
 
         private void UploadImages()

@@ -1,5 +1,5 @@
 // Stand-in for Emgu.CV, which no registry here serves. It holds only what FrameExtracter calls;
-// the frames and their size come from Debian's ffmpeg and ffprobe.
+// the frames come from Debian's ffmpeg.
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -9,9 +9,7 @@ namespace Emgu.CV.CvEnum
 {
     public enum CapProp
     {
-        PosFrames,
-        FrameWidth,
-        FrameHeight
+        PosFrames
     }
 }
 
@@ -42,13 +40,6 @@ namespace Emgu.CV
             }
         }
 
-        public double GetCaptureProperty(CapProp property)
-        {
-            string entry = property == CapProp.FrameWidth ? "width" : "height";
-            string output = new StreamReader(Run("ffprobe", "-v error -select_streams v:0 -show_entries stream=" + entry + " -of csv=p=0")).ReadToEnd();
-            return double.Parse(output.Trim());
-        }
-
         /// <summary>Decodes the frame at the current position into the Mat and moves one frame on.</summary>
         public bool Read(Mat mat)
         {
@@ -63,7 +54,7 @@ namespace Emgu.CV
         {
         }
 
-        MemoryStream Run(string program, string options, string outputOptions = "")
+        MemoryStream Run(string program, string options, string outputOptions)
         {
             var start = new ProcessStartInfo(program, options + " \"" + fileName + "\" " + outputOptions)
             {
